@@ -70,7 +70,7 @@ namespace SolneMex
             Addssdm1();
             Addssdm2();
             Addbbfdl1();
-            Addbbfdl1();
+            Addbbfdl2();
             Addcc();
             Adddt();
             Addhomo();
@@ -186,8 +186,6 @@ namespace SolneMex
         public static List<Sprite> art_sprites;
         private static AscensionChallengeInfo devilmoonChallenge_info;
         private static AscensionChallengeInfo devilmoonChallenge;
-        public static readonly CardAppearanceBehaviour.Appearance LogoAppearance = 
-                 GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("Sampo.LongerRun", "CustomPortrait");
         private void AddDevilMoonChallenge()
         {
             devilmoonChallenge_info = ScriptableObject.CreateInstance<AscensionChallengeInfo>();

@@ -2,11 +2,9 @@ using UnityEngine;
 using BepInEx;                   // 核心框架
 using InscryptionAPI.Card;       // 卡牌系统
 using System.Reflection.Emit;
-using GBC;
 using DiskCardGame;
 using InscryptionAPI.Helpers;
 using HarmonyLib;
-using InscryptionAPI.Sound;
 using InscryptionAPI.Guid;
 
 namespace SolneMex

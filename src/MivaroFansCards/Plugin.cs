@@ -3,15 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using BepInEx;
-using BepInEx.Bootstrap;
 using DiskCardGame;
 using HarmonyLib;
 using InscryptionAPI.Card;
 using InscryptionAPI.Helpers;
-using InscryptionAPI.Helpers.Extensions;
 using InscryptionAPI.Guid;
-using InscryptionAPI.Saves;
-using InscryptionAPI.Dialogue;
 using UnityEngine;
 
 using Object = UnityEngine.Object;
@@ -175,6 +171,20 @@ namespace SolneMex
                 .AddMetaCategories(new CardMetaCategory[] { CardMetaCategory.ChoiceNode, CardMetaCategory.TraderOffer })
                 .AddAppearances(new CardAppearanceBehaviour.Appearance[] { LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait") })
                 .AddTribes(Tribe.Reptile);
+            CardManager.Add(PluginPrefix, card);
+        }
+
+        private void Addcs()
+        {
+            CardInfo card = CardManager.New(PluginPrefix, "cs", "cs", 0, 1)
+                .SetPortrait("MIVARO_cs.png");
+            CardManager.Add(PluginPrefix, card);
+        }
+
+        private void Addwdzy()
+        {
+            CardInfo card = CardManager.New(PluginPrefix, "wdzy", "wdzy", 0, 1)
+                .SetPortrait("MIVARO_wdzy.png");
             CardManager.Add(PluginPrefix, card);
         }
 

@@ -5,7 +5,6 @@ using HarmonyLib;
 
 using InscryptionAPI.Card;
 using InscryptionAPI.Guid;
-using InscryptionAPI.Sound;
 using UnityEngine;
 
 using DiskCardGame;
@@ -29,6 +28,12 @@ namespace SolneMex
 						LogoAppearance,
 						GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits","ColoredPortrait")
 					}), wu_tribe);
+			CardManager.Add(PluginPrefix, cardInfo);
+		}
+
+		private void AddMOON1()
+		{
+			CardInfo cardInfo = CardExtensions.SetPortrait(CardManager.New(PluginPrefix, "MOON1", "MOON1", 0, 1, ""), "MIVARO_MOON1.png");
 			CardManager.Add(PluginPrefix, cardInfo);
 		}
 

@@ -1,9 +1,8 @@
 using System.Collections;
-using Plugin;
-using Pixelplacement;
+using SolneMex;
 using DiskCardGame;
 using UnityEngine;
-using static Plugin.SolneMex;
+using static SolneMex.Plugin;
 
 namespace MelsaLor;
     public class Tran4 : ActivatedAbilityBehaviour

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Pixelplacement;
 using DiskCardGame;
 //变形组-活性-续走的钟摆~2生命
 //点击活性（1骨头）后，如果生命值不足，显示“灵魂力量（生命值）不足”，如果超过1点，一次性减少1生命值，并将续走的钟摆变为天使。

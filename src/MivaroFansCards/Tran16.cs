@@ -1,0 +1,29 @@
+using System.Collections;
+using DiskCardGame;
+using InscryptionAPI.Card;
+using UnityEngine;
+
+namespace SolneMex
+{
+    public partial class Plugin
+    {
+    public partial class Tran16
+    {
+        public static readonly SpecialTriggeredAbility Heaven =
+            SpecialTriggeredAbilityManager.Add("mivaro.fans", "Heaven2", typeof(Tran16)).Id;
+
+        private IEnumerator BreakCage(bool fromBattle)
+        {
+            if (fromBattle)
+            {
+                CardInfo cardByName = CardLoader.GetCardByName("MIVARO_Pucci18");
+                RunState.Run.playerDeck.RemoveCardByName("MIVARO_Pucci17");
+                RunState.Run.playerDeck.AddCard(cardByName);
+                yield return this.PlayableCard.TransformIntoCard(cardByName);
+            }
+            yield return new WaitForSeconds(0.5f);
+            yield break;
+        }
+    }
+    }
+}
