@@ -79,6 +79,12 @@ namespace InscryptionAPI.Card
 
     public static class CardExtensions
     {
+        private static CardInfo AddTo<T>(CardInfo info, List<T> list, T[] items)
+        {
+            list.AddRange(items);
+            return info;
+        }
+
         public static CardInfo SetPortrait(this CardInfo info, string pathToArt)
         {
             info.portraitTex = new Sprite { texture = TextureHelper.GetImageAsTexture(pathToArt) };
@@ -93,41 +99,17 @@ namespace InscryptionAPI.Card
             return info;
         }
 
-        public static CardInfo AddAbilities(this CardInfo info, params Ability[] abilities)
-        {
-            info.abilities.AddRange(abilities);
-            return info;
-        }
+        public static CardInfo AddAbilities(this CardInfo info, params Ability[] abilities) => AddTo(info, info.abilities, abilities);
 
-        public static CardInfo AddSpecialAbilities(this CardInfo info, params SpecialTriggeredAbility[] abilities)
-        {
-            info.specialAbilities.AddRange(abilities);
-            return info;
-        }
+        public static CardInfo AddSpecialAbilities(this CardInfo info, params SpecialTriggeredAbility[] abilities) => AddTo(info, info.specialAbilities, abilities);
 
-        public static CardInfo AddAppearances(this CardInfo info, params CardAppearanceBehaviour.Appearance[] appearances)
-        {
-            info.appearanceBehaviour.AddRange(appearances);
-            return info;
-        }
+        public static CardInfo AddAppearances(this CardInfo info, params CardAppearanceBehaviour.Appearance[] appearances) => AddTo(info, info.appearanceBehaviour, appearances);
 
-        public static CardInfo AddMetaCategories(this CardInfo info, params CardMetaCategory[] categories)
-        {
-            info.metaCategories.AddRange(categories);
-            return info;
-        }
+        public static CardInfo AddMetaCategories(this CardInfo info, params CardMetaCategory[] categories) => AddTo(info, info.metaCategories, categories);
 
-        public static CardInfo AddTribes(this CardInfo info, params Tribe[] tribes)
-        {
-            info.tribes.AddRange(tribes);
-            return info;
-        }
+        public static CardInfo AddTribes(this CardInfo info, params Tribe[] tribes) => AddTo(info, info.tribes, tribes);
 
-        public static CardInfo AddTraits(this CardInfo info, params Trait[] traits)
-        {
-            info.traits.AddRange(traits);
-            return info;
-        }
+        public static CardInfo AddTraits(this CardInfo info, params Trait[] traits) => AddTo(info, info.traits, traits);
 
         public static CardInfo SetEvolve(this CardInfo info, string evolveInto, int numberOfTurns)
         {
