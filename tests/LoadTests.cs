@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using DiskCardGame;
 using InscryptionAPI.Ascension;
@@ -34,5 +35,16 @@ public class LoadTests : GameTest
         foreach (CardInfo card in CardManager.NewCards)
             foreach (string name in new[] { card.evolveIntoName, card.iceCubeName, card.tailName }.Where(name => name != null))
                 Assert.Equal(name, CardLoader.GetCardByName(name).name);
+    }
+
+    // Of the game's own sigils only IceCube spawns the card within; another mod's sigil (a value the game's enum lacks) may too.
+    [Fact]
+    public void EveryIceCubeHasACardWithinAndEveryCardWithinASigilToSpawnIt()
+    {
+        foreach (CardInfo card in CardManager.NewCards)
+            if (card.abilities.Contains(Ability.IceCube))
+                Assert.True(card.iceCubeName != null, card.name);
+            else if (card.iceCubeName != null)
+                Assert.True(card.abilities.Any(ability => !Enum.IsDefined(ability)), card.name);
     }
 }

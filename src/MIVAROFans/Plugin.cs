@@ -63,6 +63,7 @@ namespace SolneMex
             xg2.SetCost(bloodCost: 0, bonesCost: 0, energyCost: 0);
             xg2.AddAbilities(Ability.Submerge,
                 Ability.IceCube);
+            xg2.SetIceCube("MIVARO_xg1");
             xg2.AddAppearances(
                 CardAppearanceBehaviour.Appearance.GoldEmission,
                 LogoAppearance,
@@ -201,7 +202,8 @@ namespace SolneMex
             CardInfo ysmj1 = CardManager.New(PluginPrefix, "ysmj1", "", 0, 1, "");
             ysmj1.SetPortrait("MIVARO_ysmj1.png");
             ysmj1.SetCost(bloodCost: 0, bonesCost: 0, energyCost: 0);
-            ysmj1.AddAbilities(Ability.Odorless);
+            ysmj1.AddAbilities(Ability.Odorless,
+                Ability.IceCube);
             ysmj1.SetIceCube("MIVARO_ysmj2");
             ysmj1.AddMetaCategories(CardMetaCategory.Rare);
             ysmj1.AddAppearances(

@@ -11,7 +11,7 @@ public partial class Plugin : BaseUnityPlugin
 {
     private void Addbbfdl1()
     {
-        CardInfo card1 = CardExtensions.AddTribes(CardExtensions.AddAppearances(CardExtensions.AddMetaCategories(CardExtensions.SetIceCube(CardExtensions.AddAbilities(CardExtensions.SetCost(CardExtensions.SetPortrait(CardManager.New(PluginPrefix, "bbfdl1", "被冰封的龙", 0, 1, "它还活着吗？"), "MIVARO_bbfdl1.png"), 1, 0, 0),Ability.BuffNeighbours,Ability.GuardDog), "MIVARO_bbfdl2"), CardMetaCategory.ChoiceNode, CardMetaCategory.TraderOffer), new CardAppearanceBehaviour.Appearance[2]
+        CardInfo card1 = CardExtensions.AddTribes(CardExtensions.AddAppearances(CardExtensions.AddMetaCategories(CardExtensions.SetIceCube(CardExtensions.AddAbilities(CardExtensions.SetCost(CardExtensions.SetPortrait(CardManager.New(PluginPrefix, "bbfdl1", "被冰封的龙", 0, 1, "它还活着吗？"), "MIVARO_bbfdl1.png"), 1, 0, 0),Ability.BuffNeighbours,Ability.GuardDog,Ability.IceCube), "MIVARO_bbfdl2"), CardMetaCategory.ChoiceNode, CardMetaCategory.TraderOffer), new CardAppearanceBehaviour.Appearance[2]
         {
             LogoAppearance,
             GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits","ColoredPortrait"),
