@@ -72,9 +72,9 @@ namespace SolneMex
 
         public override IEnumerator OnDie(bool wasSacrifice, PlayableCard killer)
         {
-            Color darkBlue = GameColors.Instance.nearWhite;
-            darkBlue.a = 0.5f;
-            Singleton<TableVisualEffectsManager>.Instance.ChangeTableColors(GameColors.Instance.nearWhite, GameColors.Instance.marigold, GameColors.Instance.glowRed, darkBlue, GameColors.Instance.nearWhite, GameColors.Instance.glowRed, GameColors.Instance.gray, GameColors.Instance.gray, GameColors.Instance.lightGray);
+            Color translucentWhite = GameColors.Instance.nearWhite;
+            translucentWhite.a = 0.5f;
+            Singleton<TableVisualEffectsManager>.Instance.ChangeTableColors(GameColors.Instance.nearWhite, GameColors.Instance.marigold, GameColors.Instance.glowRed, translucentWhite, GameColors.Instance.nearWhite, GameColors.Instance.glowRed, GameColors.Instance.gray, GameColors.Instance.gray, GameColors.Instance.lightGray);
             yield return BreakCage(true);
             yield break;
         }
@@ -92,11 +92,11 @@ namespace SolneMex
                 yield return Singleton<TextDisplayer>.Instance.ShowUntilInput("[c:bR]我愿为我主奉献自己[c:]", -2.5f, 0.5f, Emotion.Neutral, TextDisplayer.LetterAnimation.None, DialogueEvent.Speaker.Single);
                 yield return Singleton<TextDisplayer>.Instance.ShowUntilInput("[c:bR]我感觉到了！[c:]", -2.5f, 0.5f, Emotion.Neutral, TextDisplayer.LetterAnimation.None, DialogueEvent.Speaker.Single);
                 yield return Singleton<TextDisplayer>.Instance.ShowUntilInput("[c:bR]那个位置！就在这里！[c:]", -2.5f, 0.5f, Emotion.Neutral, TextDisplayer.LetterAnimation.None, DialogueEvent.Speaker.Single);
-                CardInfo cardByName3 = CardLoader.GetCardByName("MIVARO_Pucci17");
+                CardInfo pucci17 = CardLoader.GetCardByName("MIVARO_Pucci17");
                 RunState.Run.playerDeck.RemoveCardByName("MIVARO_Pucci16");
                 //get card
-                cardByName3.cost = 0;
-                yield return Singleton<BoardManager>.Instance.CreateCardInSlot(cardByName3, this.PlayableCard.Slot);
+                pucci17.cost = 0;
+                yield return Singleton<BoardManager>.Instance.CreateCardInSlot(pucci17, this.PlayableCard.Slot);
             }
             yield return new WaitForSeconds(0.5f);
             yield break;

@@ -260,7 +260,7 @@ namespace SolneMex
 			CardMetaCategory chnNode = CardMetaCategory.ChoiceNode;
 			CardMetaCategory traderOffer = CardMetaCategory.TraderOffer;
 
-			CardInfo cardInfo2 = CardExtensions.AddTribes(CardExtensions.AddAppearances(CardExtensions.AddMetaCategories(CardExtensions.AddAbilities(CardExtensions.SetCost(CardExtensions.SetPortrait(CardManager.New(PluginPrefix, "abl", "奥伯龙", 1, 1, ""), "MIVARO_abl.png"), 2, 2, 0), new Ability[2]
+			CardInfo cardInfo = CardExtensions.AddTribes(CardExtensions.AddAppearances(CardExtensions.AddMetaCategories(CardExtensions.AddAbilities(CardExtensions.SetCost(CardExtensions.SetPortrait(CardManager.New(PluginPrefix, "abl", "奥伯龙", 1, 1, ""), "MIVARO_abl.png"), 2, 2, 0), new Ability[2]
 			{
 				(Ability)4,
 				GuidManager.GetEnumValue<Ability>("org.memez4life.inscryption.customsigils","Song of sleep")//催眠曲
@@ -273,7 +273,7 @@ namespace SolneMex
 				LogoAppearance,
 				GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits","ColoredPortrait")
 			}), Tribe.Insect);
-			CardManager.Add(PluginPrefix, cardInfo2);
+			CardManager.Add(PluginPrefix, cardInfo);
 
 		}
 

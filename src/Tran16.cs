@@ -16,10 +16,10 @@ namespace SolneMex
         {
             if (fromBattle)
             {
-                CardInfo cardByName = CardLoader.GetCardByName("MIVARO_Pucci18");
+                CardInfo pucci18 = CardLoader.GetCardByName("MIVARO_Pucci18");
                 RunState.Run.playerDeck.RemoveCardByName("MIVARO_Pucci17");
-                RunState.Run.playerDeck.AddCard(cardByName);
-                yield return this.PlayableCard.TransformIntoCard(cardByName);
+                RunState.Run.playerDeck.AddCard(pucci18);
+                yield return this.PlayableCard.TransformIntoCard(pucci18);
             }
             yield return new WaitForSeconds(0.5f);
             yield break;

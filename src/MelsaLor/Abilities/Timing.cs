@@ -10,8 +10,8 @@ namespace MelsaLor
 	{
 		public static Ability ability;
 
-		private int Count = (int)Time.timeScale;
-		private int Countt;
+		private int Speed = (int)Time.timeScale;
+		private int Activations;
 
 		private void SetTimeScale(float speed)
 		{
@@ -57,7 +57,7 @@ namespace MelsaLor
 		
 		public override IEnumerator OnTurnEnd(bool playerTurnEnd)
 		{
-			if (Count > 1)
+			if (Speed > 1)
 			{
 				Singleton<ViewManager>.Instance.SwitchToView(Singleton<BoardManager>.Instance.CombatView, false, false);
 				base.Card.Anim.LightNegationEffect();
@@ -137,12 +137,12 @@ namespace MelsaLor
 		
 		public override IEnumerator OnAttackEnded()
 		{
-			if(Count > 5)
+			if(Speed > 5)
 			{
 				yield return Singleton<TextDisplayer>.Instance.ShowUntilInput("[c:bR]我将创造一个新的世界！[c:]");
 				yield return Singleton<TextDisplayer>.Instance.ShowUntilInput("[c:bR]而你！莱西！将永远迷失在历史的长河中！[c:]");
 			}
-			yield return Singleton<LifeManager>.Instance.ShowDamageSequence(Count, Count, false, 0.125f, null, 0f, true);
+			yield return Singleton<LifeManager>.Instance.ShowDamageSequence(Speed, Speed, false, 0.125f, null, 0f, true);
 		}
 
 		public override IEnumerator OnDie(bool wasSacrifice, PlayableCard killer)
@@ -160,15 +160,15 @@ namespace MelsaLor
 			if (base.Card.Health > 1)
 			{
 				yield return base.Card.TakeDamage(1, base.Card);
-				Count++;
-				Countt++;
-				if(Countt == 1 && Count < 5)
+				Speed++;
+				Activations++;
+				if(Activations == 1 && Speed < 5)
 				{
 				yield return Singleton<TextDisplayer>.Instance.ShowUntilInput("[c:bR]再说一次[c:]");
 				yield return Singleton<TextDisplayer>.Instance.ShowUntilInput("[c:bR]时间要开始加速了[c:]");
 				}
-			yield return Singleton<TextDisplayer>.Instance.ShowUntilInput("[c:bR]当前为[c:]" + Count + "倍");
-				SetTimeScale(Count);
+			yield return Singleton<TextDisplayer>.Instance.ShowUntilInput("[c:bR]当前为[c:]" + Speed + "倍");
+				SetTimeScale(Speed);
 			}
 		}
 	}

@@ -63,8 +63,8 @@ namespace MelsaLor
 				RunState.Run.playerDeck.RemoveCardByName("MIVARO_Pucci13");
 				RunState.Run.playerDeck.RemoveCardByName("MIVARO_Pucci14");
 				RunState.Run.playerDeck.AddCard(cardToTransformInto);
-				CardModificationInfo mivaro = new CardModificationInfo{healthAdjustment = base.Card.MaxHealth - 3, attackAdjustment = base.Card.Attack - 2};
-				RunState.Run.playerDeck.ModifyCard(cardToTransformInto, mivaro);
+				CardModificationInfo keptStats = new CardModificationInfo{healthAdjustment = base.Card.MaxHealth - 3, attackAdjustment = base.Card.Attack - 2};
+				RunState.Run.playerDeck.ModifyCard(cardToTransformInto, keptStats);
 				yield return base.Card.TransformIntoCard(cardToTransformInto, null, null);
 				yield return Singleton<TextDisplayer>.Instance.ShowUntilInput("[c:bR]螺旋阶梯[c:]");
 				yield return new WaitForSeconds(1f);
