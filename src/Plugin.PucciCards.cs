@@ -1,5 +1,3 @@
-using System;
-
 using BepInEx;
 using HarmonyLib;
 
@@ -42,9 +40,6 @@ namespace SolneMex
 		/// </summary>
 		private void Addabl2()
 		{
-			Ability abilityAbl = (Ability)61;
-			Ability _ = (Ability)53;
-			Ability IsoSoul = GuidManager.GetEnumValue<Ability>("bitty45.inscryption.sigils", "Nonexistent Soul");
 			// 新增卡牌·阿尔忒弥斯
 			CardInfo cardInfo = CardExtensions.AddTribes(
 				//	添加外观
@@ -63,9 +58,9 @@ namespace SolneMex
 							//	Ability:: 能力
 							new Ability[]
 							{
-								abilityAbl,
-								_,
-								IsoSoul
+								(Ability)61,
+								(Ability)53,
+								GuidManager.GetEnumValue<Ability>("bitty45.inscryption.sigils", "Nonexistent Soul")
 							}
 						// 变形选项：变成PDD_abl1，变形数：1
 						), "MIVARO_abl1", 1
@@ -86,10 +81,6 @@ namespace SolneMex
 		/// </summary>
 		private void Addabl1()
 		{
-			Ability abilityAbl = (Ability)61;
-			Ability _ = (Ability)25;
-			Ability IsoSoul = GuidManager.GetEnumValue<Ability>("bitty45.inscryption.sigils", "Nonexistent Soul");
-			CardMetaCategory traderOffer = CardMetaCategory.TraderOffer;
 			// 新增卡牌·阿波罗
 			CardInfo cardInfo = CardExtensions.AddTribes(
 				//	添加外观
@@ -110,15 +101,15 @@ namespace SolneMex
 								//	Ability:: 能力
 								new Ability[]
 								{
-									abilityAbl,
-									_,
-									IsoSoul
+									(Ability)61,
+									(Ability)25,
+									GuidManager.GetEnumValue<Ability>("bitty45.inscryption.sigils", "Nonexistent Soul")
 								}),
 						//	元类
 						new CardMetaCategory[2]
 						{
 							CardMetaCategory.ChoiceNode,
-							traderOffer
+							CardMetaCategory.TraderOffer
 						}
 					// 变形选项：变成PDD_abl2，变形数：1
 					), "MIVARO_abl2", 1
@@ -160,17 +151,14 @@ namespace SolneMex
 		/// </summary>
 		private void Addybn()
 		{
-			CardMetaCategory chnNode = CardMetaCategory.ChoiceNode;
-			CardMetaCategory traderOffer = CardMetaCategory.TraderOffer;
-
 			CardInfo cardInfo = CardExtensions.AddTribes(CardExtensions.AddAppearances(CardExtensions.AddMetaCategories(CardExtensions.AddAbilities(CardExtensions.SetCost(CardExtensions.SetPortrait(CardManager.New(PluginPrefix, "ybn", "一百年的时光", 1, 1, "..."), "MIVARO_ybn.png"), 2, 4), new Ability[2]
 			{
 				(Ability)4,
 				(Ability)25
 			}), new CardMetaCategory[2]
 			{
-				chnNode,
-				traderOffer
+				CardMetaCategory.ChoiceNode,
+				CardMetaCategory.TraderOffer
 			}), new CardAppearanceBehaviour.Appearance[2]
 			{
 				LogoAppearance,
@@ -197,8 +185,6 @@ namespace SolneMex
 		// 小螃蟹，进化为帝皇蟹
 		private void Addxpx1()
 		{
-			CardMetaCategory chnNode = CardMetaCategory.ChoiceNode;
-			CardMetaCategory traderOffer = CardMetaCategory.TraderOffer;
 			CardInfo cardInfo = CardExtensions.AddTribes(
 					// 添加外观
 					CardExtensions.AddAppearances(
@@ -219,8 +205,8 @@ namespace SolneMex
 							(Ability)13,
 						}), new CardMetaCategory[2]
 						{
-							chnNode,
-							traderOffer
+							CardMetaCategory.ChoiceNode,
+							CardMetaCategory.TraderOffer
 						}), "MIVARO_xpx2", 1), new CardAppearanceBehaviour.Appearance[2]
 					{
 						LogoAppearance,
@@ -234,16 +220,13 @@ namespace SolneMex
 		/// </summary>
 		private void Addem()
 		{
-			CardMetaCategory chnNode = CardMetaCategory.ChoiceNode;
-			CardMetaCategory traderOffer = CardMetaCategory.TraderOffer;
-
 			CardInfo cardInfo = CardExtensions.AddTribes(CardExtensions.AddAppearances(CardExtensions.AddMetaCategories(CardExtensions.AddAbilities(CardExtensions.SetCost(CardExtensions.SetPortrait(CardManager.New(PluginPrefix, "em", "恶魔", 5, 5, "..."), "MIVARO_em.png"), 4, 0, 0), new Ability[1]
 			{
 				(Ability)24
 			}), new CardMetaCategory[2]
 			{
-				chnNode,
-				traderOffer
+				CardMetaCategory.ChoiceNode,
+				CardMetaCategory.TraderOffer
 			}), new CardAppearanceBehaviour.Appearance[2]
 			{
 				LogoAppearance,
@@ -257,17 +240,14 @@ namespace SolneMex
 		/// </summary>
 		private void Addabl()
 		{
-			CardMetaCategory chnNode = CardMetaCategory.ChoiceNode;
-			CardMetaCategory traderOffer = CardMetaCategory.TraderOffer;
-
 			CardInfo cardInfo = CardExtensions.AddTribes(CardExtensions.AddAppearances(CardExtensions.AddMetaCategories(CardExtensions.AddAbilities(CardExtensions.SetCost(CardExtensions.SetPortrait(CardManager.New(PluginPrefix, "abl", "奥伯龙", 1, 1, ""), "MIVARO_abl.png"), 2, 2, 0), new Ability[2]
 			{
 				(Ability)4,
 				GuidManager.GetEnumValue<Ability>("org.memez4life.inscryption.customsigils","Song of sleep")//催眠曲
 			}), new CardMetaCategory[2]
 			{
-				chnNode,
-				traderOffer
+				CardMetaCategory.ChoiceNode,
+				CardMetaCategory.TraderOffer
 			}), new CardAppearanceBehaviour.Appearance[2]
 			{
 				LogoAppearance,
@@ -442,7 +422,7 @@ namespace SolneMex
 		{
 			CardInfo cardInfo = CardManager.New(PluginPrefix, "Pucci15", "普奇神父", 2, 3, "")
 			.SetPortrait("MIVARO_Pucci1.png").SetCost(2, 0, 0)
-			.AddAbilities(Array.Empty<Ability>())
+			.AddAbilities()
 			.AddAppearances(CardAppearanceBehaviour.Appearance.RareCardBackground, LogoAppearance,
 				GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits","ColoredPortrait"));
 			CardManager.Add(PluginPrefix, cardInfo);

@@ -67,7 +67,7 @@ namespace MelsaLor
 				{
 					foreach (CardSlot playerSlot in Singleton<BoardManager>.Instance.PlayerSlotsCopy)
 					{
-						if (playerSlot.Card != null && !playerSlot.Card.Dead && (bool)base.Card && playerSlot.Card != base.Card)
+						if (playerSlot.Card != null && !playerSlot.Card.Dead && base.Card && playerSlot.Card != base.Card)
 						{
 							base.Card.Anim.LightNegationEffect();
 							yield return new WaitForSeconds(0.2f);
@@ -76,8 +76,7 @@ namespace MelsaLor
 							base.Card.Anim.StrongNegationEffect();
 							yield return new WaitForSeconds(0.3f);
 							playerSlot.Card.Anim.PlayTransformAnimation();
-							bool hasTrait = playerSlot.Card.HasAbility(Ability.InfiniteScaler);
-							if (hasTrait)
+							if (playerSlot.Card.HasAbility(Ability.InfiniteScaler))
 							{
 								yield return playerSlot.Card.TriggerHandler.OnTrigger(Trigger.None, playerSlot.Card.IsPlayerCard() == TurnManager.Instance.IsPlayerTurn);
 							}
@@ -89,8 +88,7 @@ namespace MelsaLor
 							{
 								cardInfo.Mods.Add(mod);
 							}
-							CardModificationInfo cardModificationInfo = new CardModificationInfo(Ability.InfiniteScaler);
-							cardInfo.Mods.Add(cardModificationInfo);
+							cardInfo.Mods.Add(new CardModificationInfo(Ability.InfiniteScaler));
 							playerSlot.Card.SetInfo(cardInfo);
 							playerSlot.Card.RenderCard();
 							yield return new WaitForSeconds(0.3f);
@@ -110,8 +108,7 @@ namespace MelsaLor
 							base.Card.Anim.StrongNegationEffect();
 							yield return new WaitForSeconds(0.3f);
 							opponentSlot.Card.Anim.PlayTransformAnimation();
-							bool hasTrait = opponentSlot.Card.HasAbility(Ability.InfiniteScaler);
-							if (hasTrait)
+							if (opponentSlot.Card.HasAbility(Ability.InfiniteScaler))
 							{
 								yield return opponentSlot.Card.TriggerHandler.OnTrigger(Trigger.None, opponentSlot.Card.IsPlayerCard() == TurnManager.Instance.IsPlayerTurn);
 							}
@@ -123,8 +120,7 @@ namespace MelsaLor
 							{
 								cardInfo.Mods.Add(mod);
 							}
-							CardModificationInfo cardModificationInfo = new CardModificationInfo(Ability.InfiniteScaler);
-							cardInfo.Mods.Add(cardModificationInfo);
+							cardInfo.Mods.Add(new CardModificationInfo(Ability.InfiniteScaler));
 							opponentSlot.Card.SetInfo(cardInfo);
 							opponentSlot.Card.RenderCard();
 							yield return new WaitForSeconds(0.3f);
