@@ -16,10 +16,6 @@ namespace SolneMex
 {
     public partial class Plugin : BaseUnityPlugin
     {
-        public Plugin()
-        {
-        }
-
         public static readonly CardAppearanceBehaviour.Appearance LogoAppearance = CardAppearanceBehaviourManager.Add("mivaro.fans", "LogoAppearance", typeof(LogoAppearanceBehaviour)).Id;
 
         public class LogoAppearanceBehaviour : CardAppearanceBehaviour
@@ -144,7 +140,7 @@ namespace SolneMex
             CardInfo card = CardManager.New(PluginPrefix, "Pucci18", "恩里克·普奇", 2, 5)
                  .SetPortrait("MIVARO_Pucci4.png")
                  .SetCost(4)
-                 .AddAbilities(new Ability[] { MelsaLor.Timing.ability })
+                 .AddAbilities(MelsaLor.Timing.ability)
                  .AddAppearances(CardAppearanceBehaviour.Appearance.RareCardBackground, LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait"));
             CardManager.Add(PluginPrefix, card);
             card.onePerDeck = true;
@@ -167,9 +163,9 @@ namespace SolneMex
             CardInfo card = CardManager.New(PluginPrefix, "ms", "墨水", 1, 3, "啪……又一个小伙子的墨水瓶遭殃了")
                 .SetPortrait("MIVARO_ms.png")
                 .SetCost(2)
-                .AddAbilities(new Ability[] { GuidManager.GetEnumValue<Ability>("extraVoid.inscryption.voidSigils", "Regen 1") })
-                .AddMetaCategories(new CardMetaCategory[] { CardMetaCategory.ChoiceNode, CardMetaCategory.TraderOffer })
-                .AddAppearances(new CardAppearanceBehaviour.Appearance[] { LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait") })
+                .AddAbilities(GuidManager.GetEnumValue<Ability>("extraVoid.inscryption.voidSigils", "Regen 1"))
+                .AddMetaCategories(CardMetaCategory.ChoiceNode, CardMetaCategory.TraderOffer)
+                .AddAppearances(LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait"))
                 .AddTribes(Tribe.Reptile);
             CardManager.Add(PluginPrefix, card);
         }
@@ -193,10 +189,10 @@ namespace SolneMex
             CardInfo card = CardManager.New(PluginPrefix, "zsjs1", "转瞬即逝", 1, 1)
                 .SetPortrait("MIVARO_zsjs.png")
                 .SetCost(1)
-                .AddAbilities(new Ability[] { Ability.Evolve })
-                .AddMetaCategories(new CardMetaCategory[] { CardMetaCategory.ChoiceNode, CardMetaCategory.TraderOffer })
+                .AddAbilities(Ability.Evolve)
+                .AddMetaCategories(CardMetaCategory.ChoiceNode, CardMetaCategory.TraderOffer)
                 .SetEvolve("MIVARO_zsjs2", 1)
-                .AddAppearances(new CardAppearanceBehaviour.Appearance[] { LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait") })
+                .AddAppearances(LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait"))
                 .AddTribes(wu_tribe);
             CardManager.Add(PluginPrefix, card);
         }
@@ -206,8 +202,8 @@ namespace SolneMex
             CardInfo card = CardManager.New(PluginPrefix, "zsjs2", "转瞬即逝", 3, 3)
                 .SetPortrait("MIVARO_zsjs.png")
                 .SetCost(2)
-                .AddMetaCategories(new CardMetaCategory[] { CardMetaCategory.ChoiceNode, CardMetaCategory.TraderOffer })
-                .AddAppearances(new CardAppearanceBehaviour.Appearance[] { LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait") })
+                .AddMetaCategories(CardMetaCategory.ChoiceNode, CardMetaCategory.TraderOffer)
+                .AddAppearances(LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait"))
                 .AddTribes(wu_tribe);
             CardManager.Add(PluginPrefix, card);
         }
@@ -217,11 +213,11 @@ namespace SolneMex
             CardInfo card = CardManager.New(PluginPrefix, "XM_05_1", "XM-05", 3, 5, "精湛的工艺和最优化的成果，创造的目的只是为了毁灭。\u00A0")
                 .SetPortrait("MIVARO_XM_05_1.png")
                 .SetCost(4, 10)
-                .AddAbilities(new Ability[] { Ability.Submerge, GuidManager.GetEnumValue<Ability>("org.memez4life.inscryption.customsigils", "Spawner") })
+                .AddAbilities(Ability.Submerge, GuidManager.GetEnumValue<Ability>("org.memez4life.inscryption.customsigils", "Spawner"))
                 .SetTail("MIVARO_XM_05_3")
                 .SetIceCube("MIVARO_XM_05_2")
-                .AddMetaCategories(new CardMetaCategory[] { CardMetaCategory.GBCPack })
-                .AddAppearances(new CardAppearanceBehaviour.Appearance[] { CardAppearanceBehaviour.Appearance.RareCardBackground, LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait") })
+                .AddMetaCategories(CardMetaCategory.GBCPack)
+                .AddAppearances(CardAppearanceBehaviour.Appearance.RareCardBackground, LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait"))
                 .AddTribes(wu_tribe);
             card.flipPortraitForStrafe = true;
             CardManager.Add(PluginPrefix, card);
@@ -233,7 +229,7 @@ namespace SolneMex
                 .SetPortrait("MIVARO_XM_05_2.png")
                 .SetCost(0, 0, 6)
                 .AddAbilities(Ability.Sentry, GuidManager.GetEnumValue<Ability>("extraVoid.inscryption.voidSigils", "Electric"))
-                .AddAppearances(new CardAppearanceBehaviour.Appearance[] { CardAppearanceBehaviour.Appearance.RareCardBackground, LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait") })
+                .AddAppearances(CardAppearanceBehaviour.Appearance.RareCardBackground, LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait"))
                 .AddTribes(wu_tribe);
             CardManager.Add(PluginPrefix, card);
         }
@@ -243,7 +239,7 @@ namespace SolneMex
             CardInfo card = CardManager.New(PluginPrefix, "XM_05_3", "塔尼托斯尾部", 1, 2)
                 .SetPortrait("MIVARO_XM_05_3.png")
                 .AddAbilities(GuidManager.GetEnumValue<Ability>("org.memez4life.inscryption.customsigils", "Double scratch"))
-                .AddAppearances(new CardAppearanceBehaviour.Appearance[] { CardAppearanceBehaviour.Appearance.RareCardBackground, LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait") })
+                .AddAppearances(CardAppearanceBehaviour.Appearance.RareCardBackground, LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait"))
                 .AddTribes(wu_tribe);
             CardManager.Add(PluginPrefix, card);
         }
@@ -255,7 +251,7 @@ namespace SolneMex
                 .SetCost(2, 0, 2)
                 .AddAbilities(Ability.Transformer, Ability.AdditionalTail, GuidManager.GetEnumValue<Ability>("bitty45.inscryption.sigils", "Pyrophobia"))
                 .AddMetaCategories(CardMetaCategory.GBCPack)
-                .AddAppearances(new CardAppearanceBehaviour.Appearance[] { CardAppearanceBehaviour.Appearance.RareCardBackground, LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait") })
+                .AddAppearances(CardAppearanceBehaviour.Appearance.RareCardBackground, LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait"))
                 .AddTribes(wu_tribe);
             CardManager.Add(PluginPrefix, card);
         }
@@ -266,8 +262,8 @@ namespace SolneMex
                 .SetCost(0, 2, 1)
                 .SetPortrait("MIVARO_jizai.png")
                 .AddAbilities(Ability.Flying, Ability.Reach)
-                .AddMetaCategories(new CardMetaCategory[] { CardMetaCategory.ChoiceNode, CardMetaCategory.TraderOffer })
-                .AddAppearances(new CardAppearanceBehaviour.Appearance[] { LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait") })
+                .AddMetaCategories(CardMetaCategory.ChoiceNode, CardMetaCategory.TraderOffer)
+                .AddAppearances(LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait"))
                 .AddTribes(wu_tribe);
             CardManager.Add(PluginPrefix, card);
         }
@@ -281,7 +277,7 @@ namespace SolneMex
                 .AddAbilities(Ability.Flying, Ability.SubmergeSquid, GuidManager.GetEnumValue<Ability>("org.memez4life.inscryption.customsigils", "Bone lord 6"))
                 .AddSpecialAbilities(SpecialTriggeredAbility.BellProximity, SpecialTriggeredAbility.BellProximity)
                 .AddMetaCategories(CardMetaCategory.GBCPack)
-                .AddAppearances(new CardAppearanceBehaviour.Appearance[] { CardAppearanceBehaviour.Appearance.RareCardBackground, LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait") })
+                .AddAppearances(CardAppearanceBehaviour.Appearance.RareCardBackground, LogoAppearance, GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits", "ColoredPortrait"))
                 .AddTribes(Tribe.Bird);
             CardManager.Add(PluginPrefix, card);
         }

@@ -65,7 +65,7 @@ namespace MelsaLor
 				RunState.Run.playerDeck.AddCard(cardToTransformInto);
 				CardModificationInfo keptStats = new CardModificationInfo{healthAdjustment = base.Card.MaxHealth - 3, attackAdjustment = base.Card.Attack - 2};
 				RunState.Run.playerDeck.ModifyCard(cardToTransformInto, keptStats);
-				yield return base.Card.TransformIntoCard(cardToTransformInto, null, null);
+				yield return base.Card.TransformIntoCard(cardToTransformInto);
 				yield return Singleton<TextDisplayer>.Instance.ShowUntilInput("[c:bR]螺旋阶梯[c:]");
 				yield return new WaitForSeconds(1f);
 			}

@@ -63,7 +63,7 @@ namespace MelsaLor
 				RunState.Run.playerDeck.RemoveCardByName("MIVARO_Pucci13");
 				RunState.Run.playerDeck.RemoveCardByName("MIVARO_Pucci14");
 				RunState.Run.playerDeck.AddCard(CardLoader.GetCardByName(creatureWithinId));
-				yield return base.Card.TransformIntoCard(CardLoader.GetCardByName(creatureWithinId), null, null);
+				yield return base.Card.TransformIntoCard(CardLoader.GetCardByName(creatureWithinId));
 				yield return Singleton<TextDisplayer>.Instance.ShowUntilInput("[c:bR]特异点[c:]");
 			}
 			yield return new WaitForSeconds(1f);

@@ -61,7 +61,7 @@ namespace MelsaLor
 				RunState.Run.playerDeck.RemoveCardByName("MIVARO_Pucci13");
 				RunState.Run.playerDeck.RemoveCardByName("MIVARO_Pucci14");
 				RunState.Run.playerDeck.AddCard(CardLoader.GetCardByName(creatureWithinId));
-				yield return base.Card.TransformIntoCard(CardLoader.GetCardByName(creatureWithinId), null, null);
+				yield return base.Card.TransformIntoCard(CardLoader.GetCardByName(creatureWithinId));
 				yield return Singleton<TextDisplayer>.Instance.ShowUntilInput("[c:bR]秘密皇帝[c:]");
 				CardInfo gbaby = CardLoader.GetCardByName("MIVARO_Gbaby");
 				RunState.Run.playerDeck.AddCard(gbaby);
