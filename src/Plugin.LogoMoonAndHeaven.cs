@@ -16,7 +16,7 @@ namespace SolneMex
 {
     public partial class Plugin : BaseUnityPlugin
     {
-        public static readonly CardAppearanceBehaviour.Appearance LogoAppearance = CardAppearanceBehaviourManager.Add("mivaro.fans", "LogoAppearance", typeof(LogoAppearanceBehaviour)).Id;
+        public static readonly CardAppearanceBehaviour.Appearance LogoAppearance = CardAppearanceBehaviourManager.Add(PluginGuid, "LogoAppearance", typeof(LogoAppearanceBehaviour)).Id;
 
         public class LogoAppearanceBehaviour : CardAppearanceBehaviour
         {
@@ -57,7 +57,7 @@ namespace SolneMex
     public class Tran15 : SpecialCardBehaviour
     {
         public static readonly SpecialTriggeredAbility Heaven =
-            SpecialTriggeredAbilityManager.Add("mivaro.fans", "Heaven1", typeof(Tran15)).Id;
+            SpecialTriggeredAbilityManager.Add(PluginGuid, "Heaven1", typeof(Tran15)).Id;
 
         public static SpecialTriggeredAbility specialAbility;
 
@@ -282,6 +282,6 @@ namespace SolneMex
             CardManager.Add(PluginPrefix, card);
         }
 
-        private Harmony harmony = new Harmony("mivaro.fans");
+        private Harmony harmony = new Harmony(PluginGuid);
     }
 }

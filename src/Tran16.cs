@@ -10,7 +10,7 @@ namespace SolneMex
     public partial class Tran16
     {
         public static readonly SpecialTriggeredAbility Heaven =
-            SpecialTriggeredAbilityManager.Add("mivaro.fans", "Heaven2", typeof(Tran16)).Id;
+            SpecialTriggeredAbilityManager.Add(PluginGuid, "Heaven2", typeof(Tran16)).Id;
 
         private IEnumerator BreakCage(bool fromBattle)
         {
