@@ -50,7 +50,7 @@ namespace SolneMex
 						CardExtensions.AddAbilities(
 							//	血骨能：5血+8骨+3能
 							CardExtensions.SetCost(
-								//	图片路径PDD_abl2.png
+								//	图片路径MIVARO_abl2.png
 								CardExtensions.SetPortrait(
 									//	【PluginPrefix，abl2，阿尔忒弥斯，5攻，8血】
 									CardManager.New(PluginPrefix, "abl2", "阿尔忒弥斯", 5, 8, ""
@@ -62,7 +62,7 @@ namespace SolneMex
 								(Ability)53,
 								GuidManager.GetEnumValue<Ability>("bitty45.inscryption.sigils", "Nonexistent Soul")
 							}
-						// 变形选项：变成PDD_abl1，变形数：1
+						// 变形选项：变成MIVARO_abl1，变形数：1
 						), "MIVARO_abl1", 1
 					// 添加外观
 					), new CardAppearanceBehaviour.Appearance[2]
@@ -93,7 +93,7 @@ namespace SolneMex
 							CardExtensions.AddAbilities(
 								//	血骨能：5血+8骨+3能
 								CardExtensions.SetCost(
-									//	图片路径PDD_abl1.png
+									//	图片路径MIVARO_abl1.png
 									CardExtensions.SetPortrait(
 										//	【PluginPrefix，abl1，阿波罗，5攻，8血】
 										CardManager.New(PluginPrefix, "abl1", "阿波罗", 5, 8, "嘉登那快如闪电般的星流之眼"
@@ -111,7 +111,7 @@ namespace SolneMex
 							CardMetaCategory.ChoiceNode,
 							CardMetaCategory.TraderOffer
 						}
-					// 变形选项：变成PDD_abl2，变形数：1
+					// 变形选项：变成MIVARO_abl2，变形数：1
 					), "MIVARO_abl2", 1
 					// 添加外观
 					), new CardAppearanceBehaviour.Appearance[2]
@@ -196,7 +196,7 @@ namespace SolneMex
 					CardExtensions.AddAbilities(
 					// 调整卡面数值：1血+2骨
 					CardExtensions.SetCost(
-					// 设置卡面图片路径PDD_xpx1.png
+					// 设置卡面图片路径MIVARO_xpx1.png
 					CardExtensions.SetPortrait(
 						// 通过插件prefix前缀+xpx1识别为xpx1，xpx1的名字为“小螃蟹”，1基础攻击+2基础血量，附带介绍
 						CardManager.New(PluginPrefix, "xpx1", "小螃蟹", 1, 2, "一只可爱的小螃蟹，长大之后变成什么呢？"), "MIVARO_xpx1.png"), 1, 2, 0), new Ability[2]
@@ -264,7 +264,7 @@ namespace SolneMex
 		{
 			// 新增卡牌
 			CardInfo cardInfo = CardManager.New(PluginPrefix, "Pucci1", "普奇神父", 2, 3, "美国佛罗里达州绿海豚监狱的教诲师，通称“普奇神父”")
-			//   设置图片路径PDD_Pucci1.png，血骨能：2血+0骨+0能
+			//   设置图片路径MIVARO_Pucci1.png，血骨能：2血+0骨+0能
 			.SetPortrait("MIVARO_Pucci1.png").SetCost(2, 0, 0)
 			//   能力与元类
 			.AddAbilities(MelsaLor.Tran1.ability).AddMetaCategories(CardMetaCategory.Rare)
