@@ -31,7 +31,7 @@ public partial class Plugin : BaseUnityPlugin
 
     private void Addxh1()
     {
-        CardInfo card = CardExtensions.AddTribes(CardExtensions.AddAppearances(CardExtensions.AddMetaCategories(CardExtensions.SetEvolve(CardExtensions.AddAbilities(CardExtensions.SetCost(CardExtensions.SetPortrait(CardManager.New(PluginPrefix, "xh1", "小花", 0, 1, "它会变成什么？"), "MIVARO_xh2.png"), 1, 0, 0),Ability.Evolve), "MIVARO_xh2", 1), CardMetaCategory.ChoiceNode, CardMetaCategory.TraderOffer), new CardAppearanceBehaviour.Appearance[2]
+        CardInfo card = CardExtensions.AddTribes(CardExtensions.AddAppearances(CardExtensions.AddMetaCategories(CardExtensions.SetEvolve(CardExtensions.AddAbilities(CardExtensions.SetCost(CardExtensions.SetPortrait(CardManager.New(PluginPrefix, "xh1", "小花", 0, 1, "它会变成什么？"), "MIVARO_xh1.png"), 1, 0, 0),Ability.Evolve), "MIVARO_xh2", 1), CardMetaCategory.ChoiceNode, CardMetaCategory.TraderOffer), new CardAppearanceBehaviour.Appearance[2]
         {
             LogoAppearance,
             GuidManager.GetEnumValue<CardAppearanceBehaviour.Appearance>("spapi.inscryption.coloredportraits","ColoredPortrait"),

@@ -29,12 +29,16 @@ public class LoadTests : GameTest
         Assert.Equal(("封魔之月", 100), (challenge.title, challenge.pointValue));
     }
 
+    // A card shows its own portrait, not the one named for the card it evolves into.
     [Fact]
     public void EveryEvolutionIceCubeAndTailIsACard()
     {
         foreach (CardInfo card in CardManager.NewCards)
+        {
             foreach (string name in new[] { card.evolveIntoName, card.iceCubeName, card.tailName }.Where(name => name != null))
                 Assert.Equal(name, CardLoader.GetCardByName(name).name);
+            Assert.True(card.evolveIntoName == null || card.evolveIntoName != card.portraitTex.texture.name, card.name);
+        }
     }
 
     // Of the game's own sigils only IceCube spawns the card within; another mod's sigil (a value the game's enum lacks) may too.
